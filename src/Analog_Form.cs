@@ -129,14 +129,23 @@ namespace AdvModulProgrammer
 		}
 		
 		/// <summary>
-		/// 1 returns names, 6 returns units, and any other value returns the WertMax array.
+		/// Same numbering as SetValue: 1 names, 2 units, 3 suppressed ranges, 4 lower values,
+		/// 5 upper values, 6 WertMin, and any other value returns the WertMax array.
 		/// </summary>
 		public string[] GetValue(int Typ)
 		{
 			if(Typ == 1)
 				return this._Name; 
-			else if(Typ == 6) 
+			else if(Typ == 2) 
 				return this._Einheit; 
+			else if(Typ == 3) 
+				return this._Unterdr; 
+			else if(Typ == 4) 
+				return this._UWert; 
+			else if(Typ == 5) 
+				return this._OWert; 
+			else if(Typ == 6) 
+				return this._WertMin; 
 			else 
 				return this._WertMax;
 		}
@@ -168,17 +177,18 @@ namespace AdvModulProgrammer
 			// _Index must be updated before the controls are set below, because each ValueChanged
 			// handler writes back into the Tmp_ arrays at _Index. Setting the wrong index first
 			// would copy the old input's values into the new one.
-			this._TimeO = System.Convert.ToInt16(this.Tmp_OWert[this._Index]);
-			this._TimeU = System.Convert.ToInt16(this.Tmp_UWert[this._Index]);
+			// The upper and lower values span -1000 to 1000000, so they are parsed as Int32;
+			// the other fields fit in 16 bits.
+			this._TimeO = System.Convert.ToInt32(this.Tmp_OWert[this._Index]);
+			this._TimeU = System.Convert.ToInt32(this.Tmp_UWert[this._Index]);
 			this._TimeMax = System.Convert.ToInt16(this.Tmp_WertMax[this._Index]);
 			this._TimeMin = System.Convert.ToInt16(this.Tmp_WertMin[this._Index]);
-			// Each stored string must parse as a 16-bit integer. Otherwise Convert throws, for
-			// example on "40000".
 			this._TimeUnt = System.Convert.ToInt16(this.Tmp_Unterdr[this._Index]);
 			this.checkOWert.Value = this._TimeO;
 			this.checkUWert.Value = this._TimeU;
 			this.checkMin.Value = this._TimeMin;
 			this.checkMax.Value = this._TimeMax;
+			this.checkUBereich.Value = this._TimeUnt;
 		}
 		
 		void cmbName_TextChanged(object sender, EventArgs e)
