@@ -158,7 +158,7 @@ namespace AdvModulProgrammer
         {
             if (checkDontCare.Checked)
                 checkTime.Value = 6000;
-            else
+            else if (checkTime.Value == 6000)
                 checkTime.Value = 1;
         }
 

@@ -225,6 +225,7 @@ namespace AdvModulProgrammer
         {
             //Index 
             this._Index = cmbName.SelectedIndex;
+            string Haltezeit = Tmp_Haltezeit[_Index];
             //Index anzeigen
             this.IndexDigOut.Text = (_Index + 1).ToString();
 
@@ -273,7 +274,7 @@ namespace AdvModulProgrammer
                 HaltezeitWahl.Enabled = true;
                 // Setting the value fires HaltezeitWahl_ValueChanged. With no state box checked,
                 // that handler stores the value back as the hold time.
-                HaltezeitWahl.Value = Convert.ToInt16(Tmp_Haltezeit[_Index]);
+                HaltezeitWahl.Value = Convert.ToInt16(Haltezeit);
             }
 
             // The pin is found by comparing names. If two pins have the same name, the first match
