@@ -53,7 +53,8 @@ namespace AdvModulProgrammer
 		{
 			InitializeComponent();
 			
-			ToolTip astip = new ToolTip();
+			this.components = new System.ComponentModel.Container();
+			ToolTip astip = new ToolTip(this.components);
 			astip.ShowAlways = true;
 			
 			astip.SetToolTip(this.buttonOK, "Übernahme der vorgenommenen Einstellungen und Menü Beenden");
@@ -161,7 +162,9 @@ namespace AdvModulProgrammer
 			try{
 				foreach (string str in this._Name) 
 				{
-					this.cmbName.Items.Add(str);
+					// Inputs beyond Anzahl stay null and are not listed.
+					if(str != null)
+						this.cmbName.Items.Add(str);
 				}
 				this.cmbName.SelectedIndex = this._Index;
 			}
@@ -212,9 +215,9 @@ namespace AdvModulProgrammer
 		
 		void checkMin_ValueChanged(object sender, EventArgs e)
 		{
-			// This gives wrap-around stepping. The designer allows 0 to 101, so with _Max = 100
-			// and _Min = 0, stepping up to 101 lands on 0. _Max and _Min must be set before the
-			// form is shown.
+			// This gives wrap-around stepping. The designer allows -1 to 101, so with _Max = 100
+			// and _Min = 0, stepping up to 101 lands on 0 and stepping down to -1 lands on 100.
+			// _Max and _Min must be set before the form is shown.
 			if(this.checkMin.Value == this._Max + 1)
 				this.checkMin.Value = this._Min;
 			if(this.checkMin.Value == this._Min - 1)
@@ -404,6 +407,7 @@ namespace AdvModulProgrammer
 									0,
 									0,
 									0});
+			this.checkMin.Minimum = new decimal(new int[] {1, 0, 0, -2147483648});
 			this.checkMin.Name = "checkMin";
 			this.checkMin.Size = new System.Drawing.Size(75, 20);
 			this.checkMin.TabIndex = 8;
@@ -453,6 +457,7 @@ namespace AdvModulProgrammer
 									0,
 									0,
 									0});
+			this.checkMax.Minimum = new decimal(new int[] {1, 0, 0, -2147483648});
 			this.checkMax.Name = "checkMax";
 			this.checkMax.Size = new System.Drawing.Size(75, 20);
 			this.checkMax.TabIndex = 11;

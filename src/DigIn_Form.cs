@@ -84,8 +84,10 @@ namespace AdvModulProgrammer
         {
             try
             {
+                // Inputs beyond Anzahl stay null and are not listed.
                 foreach (string Arg in _Name)
-                    cmbName.Items.Add(Arg);
+                    if (Arg != null)
+                        cmbName.Items.Add(Arg);
 
                 cmbName.SelectedIndex = _Index;
             }
@@ -132,9 +134,9 @@ namespace AdvModulProgrammer
         }
 
         /// <summary>
-        /// Checking the box replaces the name with _Kennung. Unchecking restores the committed
-        /// name. If that name was itself _Kennung, a default is built instead, e.g. index 0 gives
-        /// "INPIN_ 1".
+        /// Checking the box replaces the name with _Kennung. Unchecking a counter restores the
+        /// committed name. If that name was itself _Kennung, a default is built instead, e.g.
+        /// index 0 gives "INPIN_ 1". Any other name, a rename not yet committed included, stays.
         /// </summary>
         private void checkZähler_CheckedChanged(object sender, EventArgs e)
         {
@@ -143,7 +145,7 @@ namespace AdvModulProgrammer
                 Tmp_Name[_Index] = _Kennung;
                 cmbName.Items[_Index] = Tmp_Name[_Index];
             }
-            else
+            else if (Tmp_Name[_Index] == _Kennung)
             {
                 if (_Name[_Index] != _Kennung)
                     Tmp_Name[_Index] = _Name[_Index];

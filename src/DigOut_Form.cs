@@ -328,14 +328,14 @@ namespace AdvModulProgrammer
                 this.Vkn_Index[_Index] = Name_Index;
             }
 
-            // Typed text renames the pin at Name_Index. Every output label is rebuilt from the pin
-            // digit stored in _Verknuepfung.
+            // Typed text renames the pin at Name_Index. Every output's pin name and label is rebuilt
+            // from its pin in Vkn_Index.
             if (Tmp_Name[Name_Index] != cmbOutPin.Text)
             {
                 Tmp_Name[Name_Index] = cmbOutPin.Text;
                 cmbOutPin.Items[Name_Index] = Tmp_Name[Name_Index];
                 for (int i = 0; i < 18; i++)
-                    cmbName.Items[i] = Tmp_Name[Convert.ToInt16(_Verknuepfung[i].Substring(29, 1)) - 1];
+                    cmbName.Items[i] = DigOut_Name[i] = Tmp_Name[Vkn_Index[i]];
             }
         }
 

@@ -14,8 +14,11 @@ namespace AdvModulProgrammer.Tests
             {
                 var main = Gui.Start();
                 Gui.Defaults(main);
+                // A module with three analog inputs.
+                main.Analog_Anzahl = " 3";
                 Gui.Click(main, "analogToolStripMenuItem", f =>
                 {
+                    Assert.Equal(3, Gui.Get<ComboBox>(f, "cmbName").Items.Count);
                     Gui.Get<ComboBox>(f, "cmbName").SelectedIndex = 1;
                     Gui.Get<TextBox>(f, "Einheit_Text").Text = "bar";
                     Gui.Get<NumericUpDown>(f, "checkUBereich").Value = 5;
@@ -75,15 +78,24 @@ namespace AdvModulProgrammer.Tests
         }
 
         [Fact]
-        public void DigitalInputKeepsHoldTimeWhenSwitchingFromDontCare()
+        public void DigitalInputKeepsHoldTimeAndNameWhenSwitchingInputs()
         {
             Gui.Run(() =>
             {
                 var main = Gui.Start();
                 Gui.Defaults(main);
+                // A module with eight digital inputs.
+                main.DigIn_Anzahl = " 8";
                 Gui.Click(main, "digitalInToolStripMenuItem", f =>
                 {
                     var name = Gui.Get<ComboBox>(f, "cmbName");
+                    Assert.Equal(8, name.Items.Count);
+                    // A rename outlives a visit to a counter input.
+                    name.SelectedIndex = 2;
+                    name.Text = "Tür";
+                    name.SelectedIndex = 0;
+                    Gui.Get<CheckBox>(f, "checkZähler").Checked = true;
+                    name.SelectedIndex = 2;
                     name.SelectedIndex = 1;
                     Gui.Get<CheckBox>(f, "checkDontCare").Checked = false;
                     Assert.Equal(1, Gui.Get<NumericUpDown>(f, "checkTime").Value);
@@ -95,6 +107,7 @@ namespace AdvModulProgrammer.Tests
 
                 Assert.Equal(" 250", main.DigIn_WarteZeit[1]);
                 Assert.Equal(" 6000", main.DigIn_WarteZeit[0]);
+                Assert.Equal(new[] { "ZAEHLER", "Tür" }, new[] { main.DigIn_Name[0], main.DigIn_Name[2] });
             });
         }
 

@@ -64,7 +64,7 @@ namespace AdvModulProgrammer.Tests
         }
 
         [Fact]
-        public void DigitalOutputKeepsHoldTimeWhenSwitchingFromDontCare()
+        public void DigitalOutputKeepsHoldTimeAndPinWhenSwitchingOutputs()
         {
             Gui.Run(() =>
             {
@@ -78,9 +78,16 @@ namespace AdvModulProgrammer.Tests
                     Gui.Get<NumericUpDown>(f, "HaltezeitWahl").Value = 250;
                     name.SelectedIndex = 0;
                     name.SelectedIndex = 1;
+                    // The output on pin 1 renames the pin; every output on pin 1 still finds it.
+                    Gui.Get<ComboBox>(f, "cmbOutPin").Text = "Pumpe";
+                    name.SelectedIndex = 4;
+                    name.SelectedIndex = 0;
+                    Assert.Equal(0, Gui.Get<ComboBox>(f, "cmbOutPin").SelectedIndex);
+                    Gui.Get<ComboBox>(f, "cmbOutPin").Text = "Pumpe 1";
                     Gui.Press(f, "buttonOK");
                 });
 
+                Assert.Equal(new[] { "Pumpe 1", "OUTPIN_ 2" }, new[] { main.DigOut_Name[0], main.DigOut_Name[1] });
                 Assert.Equal("250", main.DigOut_Haltezeit[1]);
                 Assert.Equal(" 0", main.DigOut_Haltezeit[0]);
             });
