@@ -138,7 +138,9 @@ namespace AdvModulProgrammer
 
             TelNr_Vbdg.Text = Tmp_Sprache_TelNr[_Index];
 
-            Vbdg_Typ_List.SetItemCheckState(Convert.ToInt16(Tmp_VerbindungsTyp[_Index]), CheckState.Checked);
+            // Only the stored type stays checked.
+            for (int i = 0; i < Vbdg_Typ_List.Items.Count; i++)
+                Vbdg_Typ_List.SetItemCheckState(i, i == Convert.ToInt16(Tmp_VerbindungsTyp[_Index]) ? CheckState.Checked : CheckState.Unchecked);
 
            // A stored talk time above the maximum is replaced by 10 in the spinner; the working
            // copy is then rewritten through ValueChanged.

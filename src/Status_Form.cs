@@ -179,6 +179,10 @@ namespace AdvModulProgrammer
         /// </summary>
         private void cmbName_TextChanged(object sender, EventArgs e)
         {
+            // Choosing another entry changes the text before SelectedIndexChanged runs, so _Index
+            // follows the selection first and the chosen name is not written over the old entry.
+            if (cmbName.SelectedIndex != _Index && cmbName.SelectedIndex >= 0)
+                _Index = cmbName.SelectedIndex;
             // Keeps the list entry in step with the edited text, so the new name appears in the
             // drop-down.
             Tmp_Name[_Index] = cmbName.Text;

@@ -55,7 +55,8 @@ namespace AdvModulProgrammer
         {
             int x = 1;
             // Index 0 is this placeholder, so the real ports start at index 1 and the counter x
-            // starts at 1.
+            // starts at 1. It stays selected when PortName is not among the present ports.
+            PortIndex = 0;
             combo_ComPort.Items.Add("Port wählen");
             // COM Vorauswahl
             string[] Ports = new String[SerialPort.GetPortNames().Length];
@@ -63,8 +64,6 @@ namespace AdvModulProgrammer
             foreach (string newPort in Ports)
             {
                 combo_ComPort.Items.Add(newPort);
-                // If PortName is not among the present ports, PortIndex keeps the value set by the
-                // caller.
                 if (newPort == PortName)
                     PortIndex = x;
                 x++; 

@@ -623,13 +623,14 @@ namespace AdvModulProgrammer
 
                 
 
-                // Any entry that is not exactly 29 characters long is shown as the all-'X' Dummy
-                // string. The array itself is left as it is. A null entry throws here on Length.
+                // Any entry that is not exactly 29 characters long is renewed as the all-'X' Dummy
+                // string, so a row click can load it. A null entry throws here on Length.
                 if (SmsOut_Verknuepfung[i].Length != 29)
                 {
                     // Werte is overwritten on every row. After the loop it holds the last row, but
                     // WerteListe_Click reloads it before any edit is compared.
                     Werte = Dummy.ToCharArray();
+                    SmsOut_Verknuepfung[i] = Dummy;
                 
                     item = new ListViewItem(SmsOut_Name[i]);
                     // The six columns split the 29 characters as 12 + 1 + 4 + 3 + 1 + 8. Offsets
@@ -689,6 +690,7 @@ namespace AdvModulProgrammer
                 if (Status_Verknuepfung[i].Length != 29)
                 {
                     Werte = Dummy.ToCharArray();
+                    Status_Verknuepfung[i] = Dummy;
 
                     item = new ListViewItem(Status_Name[i]);
                     item.SubItems.Add(Dummy.Substring(0, 12));
@@ -797,6 +799,7 @@ namespace AdvModulProgrammer
                 if (Sprache_Verknuepfung[i].Length != 29)
                 {
                     Werte = Dummy.ToCharArray();
+                    Sprache_Verknuepfung[i] = Dummy;
 
                     item = new ListViewItem(Sprache_Name[i]);
                     item.SubItems.Add(Dummy.Substring(0, 12));

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -14,6 +15,7 @@ namespace AdvModulProgrammer.Tests
             {
                 var main = Gui.Start();
                 Gui.Defaults(main);
+                main.Status_Name[1] = "Pumpe";
                 Gui.Click(main, "eingangsstatusSendenToolStripMenuItem", f =>
                 {
                     Gui.Get<ComboBox>(f, "cmbName").SelectedIndex = 1;
@@ -23,6 +25,7 @@ namespace AdvModulProgrammer.Tests
                 });
 
                 Assert.Equal("+4930555", main.Status_TelNr[1]);
+                Assert.Equal(new[] { "Status Senden", "Pumpe" }, new[] { main.Status_Name[0], main.Status_Name[1] });
                 Assert.Equal(126 & ~16, int.Parse(main.Status_SteuerWort[1]));
                 Assert.Equal("", main.Status_TelNr[0]);
             });
@@ -100,10 +103,17 @@ namespace AdvModulProgrammer.Tests
             {
                 var main = Gui.Start();
                 Gui.Defaults(main);
+                main.Sprache_VbdgAnzahl = " 2";
+                main.Sprache_ZeitSprech[1] = " 10";
+                main.Sprache_ZeitWaehl[1] = " 30";
+                main.Sprache_VerbindungsTyp[1] = " 2";
                 Gui.Click(main, "sprechModemVerbindungToolStripMenuItem", f =>
                 {
                     Gui.Get<TextBox>(f, "TelNr_Vbdg").Text = "+4930777";
                     Gui.Get<NumericUpDown>(f, "cmb_TWahl").Value = 45;
+                    // The second connection shows its own type alone.
+                    Gui.Get<ComboBox>(f, "Vbdg_Name").SelectedIndex = 1;
+                    Assert.Equal(new[] { 2 }, Gui.Get<CheckedListBox>(f, "Vbdg_Typ_List").CheckedIndices.Cast<int>());
                     Gui.Press(f, "buttonOK");
                 });
 
@@ -119,6 +129,8 @@ namespace AdvModulProgrammer.Tests
             {
                 var main = Gui.Start();
                 Gui.Defaults(main);
+                // A link the module left empty.
+                main.Status_Verknuepfung[2] = "";
                 Gui.Click(main, "verknüpfungenToolStripMenuItem", f =>
                 {
                     Gui.Press(f, "buttonStatus");

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -64,6 +65,40 @@ namespace AdvModulProgrammer.Tests
                 Assert.True(main.Connect);
                 Assert.Equal("Bereit", Gui.Status(main));
             });
+        }
+
+        [Fact]
+        public void UnpluggedPortIsNotPreselected()
+        {
+            // A second name for the stand-in's port, unplugged after the connect.
+            var adapter = "/dev/ttyUSB9";
+            Assert.False(File.Exists(adapter), adapter + " exists already");
+            System.Diagnostics.Process.Start("ln", "-s " + Port + " " + adapter).WaitForExit();
+            try
+            {
+                Gui.Run(() =>
+                {
+                    var main = Gui.Start();
+                    Gui.Click(main, "verbindungToolStripMenuItem", f =>
+                    {
+                        var ports = Gui.Get<ComboBox>(f, "combo_ComPort");
+                        ports.SelectedIndex = ports.Items.IndexOf(adapter);
+                        Gui.Press(f, "button_OK");
+                    });
+                    Assert.True(main.Connect);
+                    File.Delete(adapter);
+
+                    Gui.Click(main, "verbindungToolStripMenuItem", f =>
+                    {
+                        Assert.Equal(0, Gui.Get<ComboBox>(f, "combo_ComPort").SelectedIndex);
+                        Gui.Press(f, "button_Cancel");
+                    });
+                });
+            }
+            finally
+            {
+                File.Delete(adapter);
+            }
         }
 
         [Fact]
