@@ -239,7 +239,7 @@ namespace AdvModulProgrammer
 
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                FileStream fs;
+                FileStream fs = null;
                 CryptoStream Cs;
                 StreamReader sr;
 
@@ -379,6 +379,8 @@ namespace AdvModulProgrammer
                 }
                 catch (System.Exception ex)
                 {
+                    if (fs != null)
+                        fs.Dispose();
                     StatusLabel.Text = ex.Message;
                 }
 
@@ -410,11 +412,12 @@ namespace AdvModulProgrammer
 
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    Pfad = saveFileDialog1.InitialDirectory;
+                    Pfad = Path.GetDirectoryName(saveFileDialog1.FileName);
+                    FileStream fs = null;
 
                     try
                     {
-                        FileStream fs = new FileStream(saveFileDialog1.FileName, FileMode.Create);
+                        fs = new FileStream(saveFileDialog1.FileName, FileMode.Create);
                         CryptoStream Cs = new CryptoStream(fs, CryptoTransformer("KEY_PLACEHOLDER", "IV_PLACEHOLDER").CreateEncryptor(), CryptoStreamMode.Write);
                         StreamWriter sw = new StreamWriter(Cs, Encoding.ASCII);
 
@@ -642,6 +645,8 @@ namespace AdvModulProgrammer
 
                     catch (System.Exception ex)
                     {
+                        if (fs != null)
+                            fs.Dispose();
                         StatusLabel.Text = ex.Message;
                     }
 
@@ -1139,31 +1144,33 @@ namespace AdvModulProgrammer
                 OutSmsFrm.SetValue(9, _DataOut);
 
                 if (OutSmsFrm.ShowDialog() == DialogResult.OK)
+                {
                     SmsOut_Name = OutSmsFrm.GetValue(1);
 
-                SmsOut_TextSms = OutSmsFrm.GetValue(2);
-                SmsOut_QuittZeit = OutSmsFrm.GetValue(3);
-                SmsOut_WarteZeit = OutSmsFrm.GetValue(4);
-                SmsOut_ParallelRuf = OutSmsFrm.GetValue(5);
-                _DataOut = OutSmsFrm.GetValue(6);
+                    SmsOut_TextSms = OutSmsFrm.GetValue(2);
+                    SmsOut_QuittZeit = OutSmsFrm.GetValue(3);
+                    SmsOut_WarteZeit = OutSmsFrm.GetValue(4);
+                    SmsOut_ParallelRuf = OutSmsFrm.GetValue(5);
+                    _DataOut = OutSmsFrm.GetValue(6);
 
-                for (i = 0; i < 18; i++)
-                    SmsOut_TelNrSms[i, 0] = _DataOut[i];
+                    for (i = 0; i < 18; i++)
+                        SmsOut_TelNrSms[i, 0] = _DataOut[i];
 
-                _DataOut = OutSmsFrm.GetValue(7);
+                    _DataOut = OutSmsFrm.GetValue(7);
 
-                for (i = 0; i < 18; i++)
-                    SmsOut_TelNrSms[i, 1] = _DataOut[i];
+                    for (i = 0; i < 18; i++)
+                        SmsOut_TelNrSms[i, 1] = _DataOut[i];
 
-                _DataOut = OutSmsFrm.GetValue(8);
+                    _DataOut = OutSmsFrm.GetValue(8);
 
-                for (i = 0; i < 18; i++)
-                    SmsOut_TelNrSms[i, 2] = _DataOut[i];
+                    for (i = 0; i < 18; i++)
+                        SmsOut_TelNrSms[i, 2] = _DataOut[i];
 
-                _DataOut = OutSmsFrm.GetValue(9);
+                    _DataOut = OutSmsFrm.GetValue(9);
 
-                for (i = 0; i < 18; i++)
-                    SmsOut_TelNrSms[i, 3] = _DataOut[i];
+                    for (i = 0; i < 18; i++)
+                        SmsOut_TelNrSms[i, 3] = _DataOut[i];
+                }
             }
             else
                 MessageBox.Show("Bitte lesen Sie zuerst ein Modul aus,\n\roder importieren Sie eine .adv-Datei", "Fehlermeldung");
@@ -1303,13 +1310,19 @@ namespace AdvModulProgrammer
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        Connect = false;
                     }
 
                     if (ComPort.IsOpen)
                     {
                         StartPic.Visible = false;
 
-                        if (Send_Loop("<RIO>", "<BRAVO>", 5))
+                        // Port_DataReceived would take the answer away from Send_Loop.
+                        ComPort.DataReceived -= Port_DataReceived;
+                        bool Bravo = Send_Loop("<RIO>", "<BRAVO>", 5);
+                        ComPort.DataReceived += Port_DataReceived;
+
+                        if (Bravo)
                         {
                             if (!ReadModul && !FlashModul)
                             {
@@ -3064,7 +3077,10 @@ namespace AdvModulProgrammer
                     if (LeseReturn(15))
                         if (Send_Loop("<INIT>", "<PASS>", 10))
                             if (Send_Loop("<" + ModulPW + ">", "<OK_PASS>", 10))
-                                LeseBis("<OK_INIT>", 15);
+                            {
+                                if (!LeseBis("<OK_INIT>", 15))
+                                    return false;
+                            }
                             else
                                 return false;
                         else
@@ -3150,7 +3166,10 @@ namespace AdvModulProgrammer
 
             if (Send_Loop("<FLASH>", "<PASS>", 5))
                 if (Send_Loop("<" + ModulPW + ">", "<OK_PASS>", 5))
-                    LeseBis("<OK_FLASH>", 15);
+                {
+                    if (!LeseBis("<OK_FLASH>", 15))
+                        return false;
+                }
                 else
                     return false;
             else
@@ -3732,6 +3751,7 @@ namespace AdvModulProgrammer
             txtSendData.Focus();
             txtSendData.SelectAll();
             
+            if (ComPort.IsOpen)
                 ComPort.Write(txtSendData.Text);
         }
 
@@ -4006,8 +4026,11 @@ namespace AdvModulProgrammer
         {
             if (!Connect)
             {
-                StatusLabel.Text = "Port " + IO_Port + " auto-connected";
-                _Info = StatusLabel.Text;
+                BeginInvoke(new EventHandler(delegate
+                {
+                    StatusLabel.Text = "Port " + IO_Port + " auto-connected";
+                    _Info = StatusLabel.Text;
+                }));
                 Connect = true;
             }
 
@@ -4023,6 +4046,8 @@ namespace AdvModulProgrammer
         {
             txtSendData.Focus();
             txtSendData.Text = "";
+            if (!ComPort.IsOpen)
+                return;
             if (e.KeyCode == Keys.Return)
             {
                 e.SuppressKeyPress = false;

@@ -1,7 +1,8 @@
 // Stand-in for the ADV module (a device) these machines lack: the module simulator.
 // Speaks ADV_Main's serial protocol (../shared/DESIGN.md) on its end of a pseudo-terminal
 // pair made by stubs/module.sh, serves the values of a data file (stubs/modul-daten.txt
-// format), stores written values in memory and rewrites the file on <FLASH>.
+// format), stores written values in memory and rewrites the file on <FLASH> (a file it cannot
+// rewrite makes it answer <ERR_FLASH> instead of <OK_FLASH>).
 // Build: mcs -out:stubs/bin/ModulSim.exe stubs/ModulSim.cs
 // Run:   mono ModulSim.exe <own pty end> <data file> [<program's port, held open>]
 using System;
@@ -253,7 +254,16 @@ class ModulSim
         }
         else if (auftrag == "FLASH")
         {
-            Speichern();
+            try
+            {
+                Speichern();
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("ModulSim: FLASH: nicht gespeichert: {0}", e.Message);
+                Senden("<ERR_FLASH>");
+                return;
+            }
             Console.Error.WriteLine("ModulSim: FLASH: gespeichert in {0}", datei);
             Senden("<OK_FLASH>");
         }

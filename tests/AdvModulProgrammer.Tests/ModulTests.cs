@@ -64,6 +64,16 @@ namespace AdvModulProgrammer.Tests
 
                 Assert.True(main.Connect);
                 Assert.Equal("Bereit", Gui.Status(main));
+
+                // A port that does not open leaves the program disconnected.
+                var messages = new List<string>();
+                Gui.Click(main, "verbindungToolStripMenuItem", f =>
+                {
+                    Gui.Get<ComboBox>(f, "combo_ComPort").Text = Port + "_fehlt";
+                    Gui.Press(f, "button_OK");
+                }, Gui.Ok(messages), f => Gui.Press(f, "button_Cancel"));
+                Assert.False(main.Connect);
+                Assert.Single(messages);
             });
         }
 
@@ -144,7 +154,7 @@ namespace AdvModulProgrammer.Tests
         }
 
         [Fact]
-        public void WrongPasswordReadsAndWritesNothing()
+        public void WrongPasswordOrUnconfirmedFlashIsAnError()
         {
             Gui.Run(() =>
             {
@@ -159,6 +169,21 @@ namespace AdvModulProgrammer.Tests
                 // The module still holds its own data, not the factory set flashed above.
                 Transfer(main, "button_Load", "ELSAVO");
                 Assert.Equal("ADV_Simulator", main.Basics_StationsName);
+
+                // A module that cannot store the data does not confirm the flash.
+                var data = Environment.GetEnvironmentVariable("ADV_DATA");
+                var stored = File.ReadAllText(data);
+                File.Delete(data);
+                Directory.CreateDirectory(data);
+                try
+                {
+                    Assert.Contains("Fehler bei der Datenübertragung", Transfer(main, "button_Flash", "ELSAVO"));
+                }
+                finally
+                {
+                    Directory.Delete(data);
+                    File.WriteAllText(data, stored);
+                }
             });
         }
 
@@ -193,6 +218,8 @@ namespace AdvModulProgrammer.Tests
             Gui.Run(() =>
             {
                 var main = Gui.Start();
+                // Typed with no port open, the text goes nowhere.
+                Gui.Get<TextBox>(main, "txtSendData").Text = "at";
                 Connect(main);
                 Gui.Get<TextBox>(main, "txtSendData").Text = "at+csq";
 
