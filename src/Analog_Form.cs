@@ -54,18 +54,18 @@ namespace AdvModulProgrammer
 			InitializeComponent();
 			
 			this.components = new System.ComponentModel.Container();
-			ToolTip astip = new ToolTip(this.components);
-			astip.ShowAlways = true;
+			ToolTip toolTip = new ToolTip(this.components);
+			toolTip.ShowAlways = true;
 			
-			astip.SetToolTip(this.buttonOK, "Übernahme der vorgenommenen Einstellungen und Menü Beenden");
-			astip.SetToolTip(this.buttonCancel, "Menü ohne Übernahme der Einstellungen verlassen");
-			astip.SetToolTip(this.cmbName,"Auswahl eines analogen Eingangs zum Editieren oder Änderung des Namen");
-			astip.SetToolTip(this.checkMax,"Einstellung des maximalen Schwellwertes für die Signalauswertung");
-			astip.SetToolTip(this.checkMin,"Einstellung des minimalen Schwellwertes für die Signalauswertung");
-			astip.SetToolTip(this.checkOWert,"Einstellung des maximalen analogen Signales das der Sensor liefert");
-			astip.SetToolTip(this.checkUWert,"Einstellung des minimalen analogen Signales das der Sensor liefert");
-			astip.SetToolTip(this.checkUBereich,"unterdrückter Messbereich zur Einstellung des Analogeingangs für ein Messgerät ");
-			astip.SetToolTip(this.Einheit_Text,"Einheit der analogen Eingangssignale");
+			toolTip.SetToolTip(this.buttonOK, "Übernahme der vorgenommenen Einstellungen und Menü Beenden");
+			toolTip.SetToolTip(this.buttonCancel, "Menü ohne Übernahme der Einstellungen verlassen");
+			toolTip.SetToolTip(this.cmbName,"Auswahl eines analogen Eingangs zum Editieren oder Änderung des Namen");
+			toolTip.SetToolTip(this.checkMax,"Einstellung des maximalen Schwellwertes für die Signalauswertung");
+			toolTip.SetToolTip(this.checkMin,"Einstellung des minimalen Schwellwertes für die Signalauswertung");
+			toolTip.SetToolTip(this.checkOWert,"Einstellung des maximalen analogen Signales das der Sensor liefert");
+			toolTip.SetToolTip(this.checkUWert,"Einstellung des minimalen analogen Signales das der Sensor liefert");
+			toolTip.SetToolTip(this.checkUBereich,"unterdrückter Messbereich zur Einstellung des Analogeingangs für ein Messgerät ");
+			toolTip.SetToolTip(this.Einheit_Text,"Einheit der analogen Eingangssignale");
 		}
 		
 		/// <summary>

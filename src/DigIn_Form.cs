@@ -16,24 +16,24 @@ namespace AdvModulProgrammer
         public DigIn_Form()
         {
             InitializeComponent();
-            ToolTip X1 = new ToolTip();
-            X1.ShowAlways = true;
-            X1.SetToolTip(this.buttonOK, "Übernahme der vorgenommenen Einstellungen und Menü Beenden");
-            ToolTip X2 = new ToolTip();
-            X2.ShowAlways = true;
-            X2.SetToolTip(this.buttonCancel, "Menü ohne Übernahme der Einstellungen verlassen");
-            ToolTip X3 = new ToolTip();
-            X3.ShowAlways = true;
-            X3.SetToolTip(this.cmbName, "Auswahl eines digitalen Eingangs zum Editieren oder Änderung des Namen");
-            ToolTip X4 = new ToolTip();
-            X4.ShowAlways = true;
-            X4.SetToolTip(this.checkTime, "Einstellung der Haltezeit des Eingangssignals, kürzer anliegende Signale werden ignoriert");
-            ToolTip X5 = new ToolTip();
-            X5.ShowAlways = true;
-            X5.SetToolTip(this.checkZähler, "Aktivieren wenn Eingang als Zähler verwendet werden soll");
-            ToolTip X6 = new ToolTip();
-            X6.ShowAlways = true;
-            X6.SetToolTip(this.checkDontCare, "Aktivieren wenn Eingangssignale nicht beachtet werden sollen");
+            ToolTip buttonOK_Tip = new ToolTip();
+            buttonOK_Tip.ShowAlways = true;
+            buttonOK_Tip.SetToolTip(this.buttonOK, "Übernahme der vorgenommenen Einstellungen und Menü Beenden");
+            ToolTip buttonCancel_Tip = new ToolTip();
+            buttonCancel_Tip.ShowAlways = true;
+            buttonCancel_Tip.SetToolTip(this.buttonCancel, "Menü ohne Übernahme der Einstellungen verlassen");
+            ToolTip cmbName_Tip = new ToolTip();
+            cmbName_Tip.ShowAlways = true;
+            cmbName_Tip.SetToolTip(this.cmbName, "Auswahl eines digitalen Eingangs zum Editieren oder Änderung des Namen");
+            ToolTip checkTime_Tip = new ToolTip();
+            checkTime_Tip.ShowAlways = true;
+            checkTime_Tip.SetToolTip(this.checkTime, "Einstellung der Haltezeit des Eingangssignals, kürzer anliegende Signale werden ignoriert");
+            ToolTip checkZähler_Tip = new ToolTip();
+            checkZähler_Tip.ShowAlways = true;
+            checkZähler_Tip.SetToolTip(this.checkZähler, "Aktivieren wenn Eingang als Zähler verwendet werden soll");
+            ToolTip checkDontCare_Tip = new ToolTip();
+            checkDontCare_Tip.ShowAlways = true;
+            checkDontCare_Tip.SetToolTip(this.checkDontCare, "Aktivieren wenn Eingangssignale nicht beachtet werden sollen");
         }
         #region SET
         /// <summary>

@@ -18,21 +18,21 @@ namespace AdvModulProgrammer
         public InSMS_Form()
         {
             InitializeComponent();
-            ToolTip X1 = new ToolTip();
-            X1.ShowAlways = true;
-            X1.SetToolTip(this.buttonOK, "Übernahme der vorgenommenen Einstellungen und Menü Beenden");
-            ToolTip X2 = new ToolTip();
-            X2.ShowAlways = true;
-            X2.SetToolTip(this.buttonCancel, "Menü ohne Übernahme der Einstellungen verlassen");
-            ToolTip X3 = new ToolTip();
-            X3.ShowAlways = true;
-            X3.SetToolTip(this.cmbName, "Auswahl einer eingehenden SMS zum Editieren oder Änderung des Namen");
-            ToolTip X4 = new ToolTip();
-            X4.ShowAlways = true;
-            X4.SetToolTip(this.textKennung, "Text der eingehenden SMS, auf den das Modul reagiert");
-            ToolTip X5 = new ToolTip();
-            X5.ShowAlways = true;
-            X5.SetToolTip(this.checkTime, "Einstellung der Haltezeit nach Empfang der SMS");
+            ToolTip buttonOK_Tip = new ToolTip();
+            buttonOK_Tip.ShowAlways = true;
+            buttonOK_Tip.SetToolTip(this.buttonOK, "Übernahme der vorgenommenen Einstellungen und Menü Beenden");
+            ToolTip buttonCancel_Tip = new ToolTip();
+            buttonCancel_Tip.ShowAlways = true;
+            buttonCancel_Tip.SetToolTip(this.buttonCancel, "Menü ohne Übernahme der Einstellungen verlassen");
+            ToolTip cmbName_Tip = new ToolTip();
+            cmbName_Tip.ShowAlways = true;
+            cmbName_Tip.SetToolTip(this.cmbName, "Auswahl einer eingehenden SMS zum Editieren oder Änderung des Namen");
+            ToolTip textKennung_Tip = new ToolTip();
+            textKennung_Tip.ShowAlways = true;
+            textKennung_Tip.SetToolTip(this.textKennung, "Text der eingehenden SMS, auf den das Modul reagiert");
+            ToolTip checkTime_Tip = new ToolTip();
+            checkTime_Tip.ShowAlways = true;
+            checkTime_Tip.SetToolTip(this.checkTime, "Einstellung der Haltezeit nach Empfang der SMS");
         }
         #region SET
         /// <summary>

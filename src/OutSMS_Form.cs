@@ -34,19 +34,19 @@ namespace AdvModulProgrammer
             InitializeComponent();
             _TelNrBox = new TextBox[] { textTelNr1, textTelNr2, textTelNr3, textTelNr4 };
 
-            ToolTip X1 = new ToolTip();
-            X1.ShowAlways = true;
-            X1.SetToolTip(this.buttonOK, "Übernahme der vorgenommenen Einstellungen und Menü Beenden");
-            X1.SetToolTip(this.buttonCancel, "Menü ohne Übernahme der Einstellungen verlassen");
-            X1.SetToolTip(this.cmbName, "Auswahl einer ausgehenden SMS zum Editieren oder Änderung des Namen");
-            X1.SetToolTip(this.textSms, "Text der ausgehenden SMS");
-            X1.SetToolTip(this.textTelNr1, "Rufnummer, an die die SMS zuerst gesendet wird");
-            X1.SetToolTip(this.textTelNr2, "Rufnummer, an die die SMS als zweite gesendet wird");
-            X1.SetToolTip(this.textTelNr3, "Rufnummer, an die die SMS als dritte gesendet wird");
-            X1.SetToolTip(this.textTelNr4, "Rufnummer, an die die SMS als vierte gesendet wird");
-            X1.SetToolTip(this.checkQuitt, "Einstellung der Quittierzeit der SMS");
-            X1.SetToolTip(this.checkWarte, "Einstellung der Wartezeit der SMS");
-            X1.SetToolTip(this.checkParallel, "Aktivieren wenn die SMS gleichzeitig an alle Rufnummern gesendet werden soll");
+            ToolTip toolTip = new ToolTip();
+            toolTip.ShowAlways = true;
+            toolTip.SetToolTip(this.buttonOK, "Übernahme der vorgenommenen Einstellungen und Menü Beenden");
+            toolTip.SetToolTip(this.buttonCancel, "Menü ohne Übernahme der Einstellungen verlassen");
+            toolTip.SetToolTip(this.cmbName, "Auswahl einer ausgehenden SMS zum Editieren oder Änderung des Namen");
+            toolTip.SetToolTip(this.textSms, "Text der ausgehenden SMS");
+            toolTip.SetToolTip(this.textTelNr1, "Rufnummer, an die die SMS zuerst gesendet wird");
+            toolTip.SetToolTip(this.textTelNr2, "Rufnummer, an die die SMS als zweite gesendet wird");
+            toolTip.SetToolTip(this.textTelNr3, "Rufnummer, an die die SMS als dritte gesendet wird");
+            toolTip.SetToolTip(this.textTelNr4, "Rufnummer, an die die SMS als vierte gesendet wird");
+            toolTip.SetToolTip(this.checkQuitt, "Einstellung der Quittierzeit der SMS");
+            toolTip.SetToolTip(this.checkWarte, "Einstellung der Wartezeit der SMS");
+            toolTip.SetToolTip(this.checkParallel, "Aktivieren wenn die SMS gleichzeitig an alle Rufnummern gesendet werden soll");
         }
         #region SET
         /// <summary>

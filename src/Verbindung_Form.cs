@@ -42,7 +42,7 @@ namespace AdvModulProgrammer
         /// <summary>
         /// Pending action for the password panel: 0 none, 1 read, 2 flash.
         /// </summary>
-        public short Helper = 0;
+        public short Vorgang = 0;
         public string Modul_PW;
         public bool Read = false;
         public bool Flash = false;
@@ -112,7 +112,7 @@ namespace AdvModulProgrammer
         private void button_Load_Click(object sender, EventArgs e)
         {
             groupBox1.Visible = true;
-            Helper = 1;
+            Vorgang = 1;
         }
 
         private void button_Flash_Click(object sender, EventArgs e)
@@ -121,7 +121,7 @@ namespace AdvModulProgrammer
             if (_Ready)
             {
                 groupBox1.Visible = true;
-                Helper = 2;
+                Vorgang = 2;
             }
             else
                 MessageBox.Show("Bitte lesen Sie zuerst ein Modul aus,\n\roder importieren Sie eine .adv-Datei", "Fehlermeldung");
@@ -141,23 +141,23 @@ namespace AdvModulProgrammer
         /// <summary>
         /// Setting DialogResult closes the modal dialog. The caller then reads Read or Flash
         /// together with Modul_PW. The text box forces upper case, so the password is always upper
-        /// case. With Helper 0, the panel is only hidden.
+        /// case. With Vorgang 0, the panel is only hidden.
         /// </summary>
         private void buttonPW_OK_Click(object sender, EventArgs e)
         {
             groupBox1.Visible = false;
-            if(Helper == 1)
+            if(Vorgang == 1)
             {
                 Read = true;
                 Modul_PW = textModul_PW.Text;
-                Helper = 0;
+                Vorgang = 0;
                 DialogResult = DialogResult.OK;
             }
-            else if (Helper == 2)
+            else if (Vorgang == 2)
             {
                 Flash = true;
                 Modul_PW = textModul_PW.Text;
-                Helper = 0;
+                Vorgang = 0;
                 DialogResult = DialogResult.OK;
             }
         }
@@ -169,7 +169,7 @@ namespace AdvModulProgrammer
         private void buttonPW_Cancel_Click(object sender, EventArgs e)
         {
             groupBox1.Visible = false;
-            Helper = 0;
+            Vorgang = 0;
         }
         #endregion By_Button_Click       
     }

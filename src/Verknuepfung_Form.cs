@@ -888,8 +888,8 @@ namespace AdvModulProgrammer
         /// <param name="e"></param>
         private void buttonVknOK_Click(object sender, EventArgs e)
         {
-            string dummy = "";
-            string Tmp;
+            string Alt = "";
+            string Neu;
 
             // Each three-state box is written back to one character of the link string. Checked
             // gives '1' (high-active), Unchecked gives '0' (low-active), and Indeterminate gives
@@ -1102,13 +1102,13 @@ namespace AdvModulProgrammer
             // edited one. The table and the backing array are rewritten only when the two differ.
             // For digital outputs both arrays are 30 characters long, so character 29, the output
             // number, takes part in this comparison.
-            dummy = new string(Werte);
+            Alt = new string(Werte);
             // For digital outputs TmpVkn is 30 characters long. Only positions 0 to 28 are
             // rewritten above, so the output number at position 29 is carried over unchanged into
             // the saved string.
-            Tmp = new string(TmpVkn);
+            Neu = new string(TmpVkn);
              
-            if (dummy != Tmp)
+            if (Alt != Neu)
             {
                 
                 switch (VknTyp)
@@ -1117,7 +1117,7 @@ namespace AdvModulProgrammer
                     // current list. The table row is updated in place rather than rebuilt.
                     case '1': if (Index >= 0 && Index < Anzahl_SMS)
                                 {
-                                    SmsOut_Verknuepfung[Index] = Tmp;
+                                    SmsOut_Verknuepfung[Index] = Neu;
                                     WerteListe.Items[Index].SubItems[1].Text = SmsOut_Verknuepfung[Index].Substring(0, 12); // digitale Eingänge
                                     WerteListe.Items[Index].SubItems[2].Text = SmsOut_Verknuepfung[Index].Substring(12, 1); // Power Pin
                                     WerteListe.Items[Index].SubItems[3].Text = SmsOut_Verknuepfung[Index].Substring(13, 4); // analoge  Eingänge
@@ -1130,7 +1130,7 @@ namespace AdvModulProgrammer
                 
                     case '2':   if (Index >= 0 && Index < Anzahl_Status)
                                 {
-                                    Status_Verknuepfung[Index] = Tmp;
+                                    Status_Verknuepfung[Index] = Neu;
                                     WerteListe.Items[Index].SubItems[1].Text = Status_Verknuepfung[Index].Substring(0, 12); // digitale Eingänge
                                     WerteListe.Items[Index].SubItems[2].Text = Status_Verknuepfung[Index].Substring(12, 1); // Power Pin
                                     WerteListe.Items[Index].SubItems[3].Text = Status_Verknuepfung[Index].Substring(13, 4); // analoge  Eingänge
@@ -1143,7 +1143,7 @@ namespace AdvModulProgrammer
 
                     case '3':   if (Index >= 0 && Index < Anzahl_DigOutVkn)
                                 {
-                                    DigOut_Verknuepfung[Index] = Tmp;
+                                    DigOut_Verknuepfung[Index] = Neu;
                                     WerteListe.Items[Index].SubItems[1].Text = DigOut_Verknuepfung[Index].Substring(0, 12); // digitale Eingänge
                                     WerteListe.Items[Index].SubItems[2].Text = DigOut_Verknuepfung[Index].Substring(12, 1); // Power Pin
                                     WerteListe.Items[Index].SubItems[3].Text = DigOut_Verknuepfung[Index].Substring(13, 4); // analoge  Eingänge
@@ -1155,7 +1155,7 @@ namespace AdvModulProgrammer
                 
                     case '4':   if (Index >= 0 && Index < Anzahl_Sprache)
                                 {
-                                    Sprache_Verknuepfung[Index] = Tmp;
+                                    Sprache_Verknuepfung[Index] = Neu;
                                     WerteListe.Items[Index].SubItems[1].Text = Sprache_Verknuepfung[Index].Substring(0, 12); // digitale Eingänge
                                     WerteListe.Items[Index].SubItems[2].Text = Sprache_Verknuepfung[Index].Substring(12, 1); // Power Pin
                                     WerteListe.Items[Index].SubItems[3].Text = Sprache_Verknuepfung[Index].Substring(13, 4); // analoge  Eingänge
