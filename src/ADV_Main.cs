@@ -3223,7 +3223,7 @@ namespace AdvModulProgrammer
             if (!Send_Loop("<" + Basics_Betriebsart + ">", "<GO>", 5))
                 return false;
 
-            for (i = 0; i < Convert.ToInt16(4); i++)
+            for (i = 0; i < 4; i++)
             {
                 if (!Send_Loop("<" + Basics_OperatorName[i] + ">", "<GO>", 5))
                     return false;

@@ -7,11 +7,6 @@ namespace AdvModulProgrammer
 	public class Analog_Form : Form
 	{
 		private int _Index = 0;
-		private int _TimeO = 0;
-		private int _TimeU = 0;
-		private int _TimeMax = 0;
-		private int _TimeMin = 0;
-		private int _TimeUnt = 0;
 		public int Anzahl;
 		public int _Max;
 		public int _Min;
@@ -182,16 +177,11 @@ namespace AdvModulProgrammer
 			// would copy the old input's values into the new one.
 			// The upper and lower values span -1000 to 1000000, so they are parsed as Int32;
 			// the other fields fit in 16 bits.
-			this._TimeO = System.Convert.ToInt32(this.Tmp_OWert[this._Index]);
-			this._TimeU = System.Convert.ToInt32(this.Tmp_UWert[this._Index]);
-			this._TimeMax = System.Convert.ToInt16(this.Tmp_WertMax[this._Index]);
-			this._TimeMin = System.Convert.ToInt16(this.Tmp_WertMin[this._Index]);
-			this._TimeUnt = System.Convert.ToInt16(this.Tmp_Unterdr[this._Index]);
-			this.checkOWert.Value = this._TimeO;
-			this.checkUWert.Value = this._TimeU;
-			this.checkMin.Value = this._TimeMin;
-			this.checkMax.Value = this._TimeMax;
-			this.checkUBereich.Value = this._TimeUnt;
+			this.checkOWert.Value = System.Convert.ToInt32(this.Tmp_OWert[this._Index]);
+			this.checkUWert.Value = System.Convert.ToInt32(this.Tmp_UWert[this._Index]);
+			this.checkMin.Value = System.Convert.ToInt16(this.Tmp_WertMin[this._Index]);
+			this.checkMax.Value = System.Convert.ToInt16(this.Tmp_WertMax[this._Index]);
+			this.checkUBereich.Value = System.Convert.ToInt16(this.Tmp_Unterdr[this._Index]);
 		}
 		
 		void cmbName_TextChanged(object sender, EventArgs e)

@@ -11,7 +11,6 @@ namespace AdvModulProgrammer
         public string[] Tmp_Haltezeit =  new string[12];
         public int Anzahl ;
         int _Index = 0;
-        int _Time = 0;
         public string _Kennung;
         public DigIn_Form()
         {
@@ -113,8 +112,7 @@ namespace AdvModulProgrammer
 
                 // Stored times carry a leading space (see checkTime_ValueChanged). Convert.ToInt16
                 // accepts leading white space, so " 250" gives 250.
-                _Time = Convert.ToInt16(Tmp_Haltezeit[_Index]);
-                checkTime.Value = (decimal)_Time;
+                checkTime.Value = Convert.ToInt16(Tmp_Haltezeit[_Index]);
             }
         }
 

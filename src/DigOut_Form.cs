@@ -454,8 +454,7 @@ namespace AdvModulProgrammer
                 else if (Vkn_Index[i] == 3)
                     Werte[29] = '4';
 
-                string hs = new string(Werte);
-                _Verknuepfung[i] = hs;
+                _Verknuepfung[i] = new string(Werte);
                 _Retrigger[i] = Tmp_Retrigger[i];
                 _Haltezeit[i] = Tmp_Haltezeit[i];
             }

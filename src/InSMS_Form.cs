@@ -111,15 +111,13 @@ namespace AdvModulProgrammer
             if (cmbName.SelectedIndex >= 0)
             {
                 _Index = cmbName.SelectedIndex;
-                string Kennung = Tmp_Kennung[_Index];
-                // Convert.ToInt16 accepts the leading space, so " 6000" gives 6000.
-                int Zeit = Convert.ToInt16(Tmp_HalteZeit[_Index]);
 
                 _Laden = true;
                 try
                 {
-                    textKennung.Text = Kennung;
-                    checkTime.Value = (decimal)Zeit;
+                    textKennung.Text = Tmp_Kennung[_Index];
+                    // Convert.ToInt16 accepts the leading space, so " 6000" gives 6000.
+                    checkTime.Value = Convert.ToInt16(Tmp_HalteZeit[_Index]);
                 }
                 finally
                 {

@@ -194,7 +194,6 @@ namespace AdvModulProgrammer
         /// </summary>
         private void cmbName_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int tmp;
             // Must be set before the fields are assigned below. Setting Text and CheckState fires
             // the TextChanged and CheckedChanged handlers, which write back into the Tmp_ arrays
             // at _Index. With the new index they only rewrite the selected entry with its own
@@ -204,27 +203,13 @@ namespace AdvModulProgrammer
             EMail.Text = Tmp_Email[_Index];
             // Each mask is tested separately against the same word. For example, a word of 5 with
             // SW_Analog = 4 gives 5 & 4 = 4, so the box is checked.
-            tmp = Tmp_SteuerWort[_Index];
-            tmp &= SW_Analog;
-            checkAnalog.CheckState = tmp != 0 ? CheckState.Checked : CheckState.Unchecked;
-            tmp = Tmp_SteuerWort[_Index];
-            tmp &= SW_DigIn;
-            checkDigIn.CheckState = tmp != 0 ? CheckState.Checked : CheckState.Unchecked;
-            tmp = Tmp_SteuerWort[_Index];
-            tmp &= SW_Zeit;
-            checkZeit.CheckState = tmp != 0 ? CheckState.Checked : CheckState.Unchecked;
-            tmp = Tmp_SteuerWort[_Index];
-            tmp &= SW_GSM;
-            checkGSM.CheckState = tmp != 0 ? CheckState.Checked : CheckState.Unchecked;
-            tmp = Tmp_SteuerWort[_Index];
-            tmp &= SW_SMS;
-            checkSMS.CheckState = tmp != 0 ? CheckState.Checked : CheckState.Unchecked;
-            tmp = Tmp_SteuerWort[_Index];
-            tmp &= SW_Power;
-            checkPower.CheckState = tmp != 0 ? CheckState.Checked : CheckState.Unchecked;
-            tmp = Tmp_SteuerWort[_Index];
-            tmp &= SW_Namen;
-            checkName.CheckState = tmp != 0 ? CheckState.Checked : CheckState.Unchecked;
+            checkAnalog.CheckState = (Tmp_SteuerWort[_Index] & SW_Analog) != 0 ? CheckState.Checked : CheckState.Unchecked;
+            checkDigIn.CheckState = (Tmp_SteuerWort[_Index] & SW_DigIn) != 0 ? CheckState.Checked : CheckState.Unchecked;
+            checkZeit.CheckState = (Tmp_SteuerWort[_Index] & SW_Zeit) != 0 ? CheckState.Checked : CheckState.Unchecked;
+            checkGSM.CheckState = (Tmp_SteuerWort[_Index] & SW_GSM) != 0 ? CheckState.Checked : CheckState.Unchecked;
+            checkSMS.CheckState = (Tmp_SteuerWort[_Index] & SW_SMS) != 0 ? CheckState.Checked : CheckState.Unchecked;
+            checkPower.CheckState = (Tmp_SteuerWort[_Index] & SW_Power) != 0 ? CheckState.Checked : CheckState.Unchecked;
+            checkName.CheckState = (Tmp_SteuerWort[_Index] & SW_Namen) != 0 ? CheckState.Checked : CheckState.Unchecked;
         }
 
         /// <summary>

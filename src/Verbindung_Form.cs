@@ -59,8 +59,7 @@ namespace AdvModulProgrammer
             PortIndex = 0;
             combo_ComPort.Items.Add("Port wählen");
             // COM Vorauswahl
-            string[] Ports = new String[SerialPort.GetPortNames().Length];
-            Ports = SerialPort.GetPortNames();
+            string[] Ports = SerialPort.GetPortNames();
             foreach (string newPort in Ports)
             {
                 combo_ComPort.Items.Add(newPort);

@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.Windows.Forms;
 
 namespace AdvModulProgrammer
@@ -19,11 +18,6 @@ namespace AdvModulProgrammer
         /// </summary>
         private string Dummy = "XXXXXXXXXXXXXXXXXXXXXXXXXXXXX";
        
-        /// <summary>
-        /// StringBuilder
-        /// </summary>
-        private StringBuilder sTemp = new StringBuilder();
-
         /// <summary>
         /// Row counts per list, parsed from the matching public string fields in SetValue.
         /// </summary>
